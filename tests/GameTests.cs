@@ -47,7 +47,7 @@ public class GameTests
     [Fact]
     public void FacebookOpensOnlyOnOneFingerOnTheIcon()
     {
-        Assert.Equal("", Play(0, [button, exit], [nothing]));
+        Assert.Equal("", Play(0, [exit, button], [nothing]));
         Host.Frame(button);
         Assert.Equal("opened https://www.facebook.com/SampleStudioGames\n", output.ToString());
     }
