@@ -47,7 +47,8 @@ public static class Host
             fox.AddComponent<Rigidbody2D>();
             fox.AddComponent<Animator>().Play(level == 1 ? "Run" : "nightrun");
             // Jump and JumpNight share their Inspector fields but no type.
-            dynamic jump = level == 1 ? Add("jump", 6, -3).AddComponent<Jump>() : Add("jump", 6, -3).AddComponent<JumpNight>();
+            var jumpButton = Add("jump", 6, -3);
+            dynamic jump = level == 1 ? jumpButton.AddComponent<Jump>() : jumpButton.AddComponent<JumpNight>();
             jump.fox = fox;
             jump.jumpPower = 1f;
             Add("rock", 2, -2.5f).AddComponent<DestroyerScript>();
