@@ -19,7 +19,7 @@ public static class Host
 
     public static void Frame(params Vector2[] fingers)
     {
-        Input.touches = fingers.Select(finger => new Touch { position = finger }).ToArray();
+        Input.touches = fingers.Select(finger => new Touch { position = finger, phase = Input.touches.Any(touch => touch.position.Equals(finger)) ? TouchPhase.Stationary : TouchPhase.Began }).ToArray();
         Send(GameObject.all.ToList(), "FixedUpdate", "Update");
         if (fingers.Length == 1)
         {

@@ -13,7 +13,7 @@ public class FB : MonoBehaviour
     void Update()
     {
         // Only one-finger touches count, so a multi-touch never opens the page.
-        if (Input.touchCount == 1)
+        if (Input.touchCount == 1 && Input.GetTouch(0).phase == TouchPhase.Began)
         {
             Vector3 aTouchedPos = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
 

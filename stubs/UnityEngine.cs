@@ -103,9 +103,16 @@ public static class Screen
     public static int width = 800, height = 480;
 }
 
+public enum TouchPhase
+{
+    Began,
+    Stationary
+}
+
 public struct Touch
 {
     public Vector2 position;
+    public TouchPhase phase;
 }
 
 public static class Input

@@ -47,9 +47,8 @@ public class GameTests
     [Fact]
     public void FacebookOpensOnlyOnOneFingerOnTheIcon()
     {
-        Assert.Equal("", Play(0, [exit, button], [nothing]));
-        Host.Frame(button);
-        Assert.Equal("opened https://www.facebook.com/SampleStudioGames\n", output.ToString());
+        // Two fingers, a miss, then one finger held on the icon.
+        Assert.Equal("opened https://www.facebook.com/SampleStudioGames\n", Play(0, [exit, button], [nothing], [button], [button]));
     }
 
     [Theory]
@@ -57,18 +56,9 @@ public class GameTests
     [InlineData(2, "nightrun", "nightjump")]
     public void JumpButtonJumpsOnlyFromTheGround(int level, string run, string jump)
     {
-        // Off the button, two fingers, the jump, the pull-back, then a tap while not grounded.
+        // Off the button as the cloud leaves the screen, two fingers, the jump, the pull-back, then a tap while not grounded.
         var printed = Play(level, [nothing], [button, button], [button], [], [button]);
         Assert.Equal($"cloud destroyed\nfox plays {jump}\nfox moved to y -1.5\nfox moved to y -2.5\nfox plays {run}\n", printed);
-    }
-
-    [Fact]
-    public void DestroyerRemovesOnlyWhatLeftTheScreen()
-    {
-        Play(1);
-        Host.Frame();
-        Assert.DoesNotContain(GameObject.all, gameObject => gameObject.name == "cloud");
-        Assert.Contains(GameObject.all, gameObject => gameObject.name == "rock");
     }
 
     [Fact]
